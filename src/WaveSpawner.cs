@@ -21,7 +21,8 @@ public class WaveSpawner : MonoBehaviour
 
     void Update()
     {
-        // deltaTime is 0 while paused, so no wave starts then.
+        // deltaTime is 0 while paused, so no wave starts then. After game over the count stays at
+        // the wave reached, which the game-over screen shows.
         countdown -= Time.deltaTime;
         if (countdown <= 0 && !TowerHealth.GameOver)
         {
