@@ -140,7 +140,7 @@ namespace UnityEngine
             foreach (GameObject o in objects.ToArray())
             {
                 Collider2D col = o.GetComponent<Collider2D>();
-                if (o.activeSelf && !o.destroyed && col != null && col.enabled && col.Contains(point))
+                if (o.activeSelf && col != null && col.enabled && col.Contains(point))
                 {
                     o.SendMessage("OnMouseDown");
                 }

@@ -56,7 +56,7 @@ namespace UnityEngine
         /// <summary>Sends the enter message to every script on both objects of each new overlap.</summary>
         internal static void Contacts()
         {
-            Collider2D[] all = Host.objects.Where(o => o.activeSelf && !o.destroyed)
+            Collider2D[] all = Host.objects.Where(o => o.activeSelf)
                 .SelectMany(o => o.components).OfType<Collider2D>().Where(c => c.enabled).ToArray();
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < all.Length; i++)
