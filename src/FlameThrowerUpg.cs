@@ -2,15 +2,15 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Buying is split in two: the button raises lvl and DPS, then Update charges the gold for that
-/// level.
+/// Buying is split in two: the button raises lvl, then Update charges the gold for that level and
+/// raises DPS.
 /// </summary>
 public class FlameThrowerUpg : MonoBehaviour
 {
     /// <summary>
-    /// Static, so lvl and FlameDPS outlive this object; Start resets DPS only while lvl is 0.
+    /// lvl starts at 0 with each scene load, so Start resets the static FlameDPS there.
     /// </summary>
-    public static int lvl =0;
+    public int lvl =0;
     public bool FirstUpgrade;
     public bool SecondeUpgrade;
     public bool ThirdUpgrade;
@@ -42,6 +42,7 @@ public class FlameThrowerUpg : MonoBehaviour
             string cost = "Cost 1400$";
             Cost.text = cost.ToString();
             Gamemaneger.score -= 700;
+            FlameDPS = 14f;
             FirstUpgrade = true; 
         }
         if (Gamemaneger.score >= 1400 && lvl == 2 && SecondeUpgrade == false )
@@ -49,6 +50,7 @@ public class FlameThrowerUpg : MonoBehaviour
             string cost = "Cost 2100$";
             Cost.text = cost.ToString();
             Gamemaneger.score -= 1400;
+            FlameDPS = 16f;
             SecondeUpgrade = true; 
         }
         if (Gamemaneger.score >= 2100 && lvl == 3 && ThirdUpgrade == false )
@@ -56,6 +58,7 @@ public class FlameThrowerUpg : MonoBehaviour
             string cost = "Cost 2800$";
             Cost.text = cost.ToString();
             Gamemaneger.score -= 2100;
+            FlameDPS = 18f;
             ThirdUpgrade = true;
         }
         if (Gamemaneger.score >= 2800 && lvl == 4 && ForthUpgrade == false)
@@ -63,6 +66,7 @@ public class FlameThrowerUpg : MonoBehaviour
             string cost = "Cost 3500$";
             Cost.text = cost.ToString();
             Gamemaneger.score -= 2800;
+            FlameDPS = 20f;
             ForthUpgrade = true;
         }
         if (Gamemaneger.score >= 3500 && lvl == 5 && FifthUpgrade == false)
@@ -70,6 +74,7 @@ public class FlameThrowerUpg : MonoBehaviour
             string cost = "MaxLevelReached !";
             Cost.text = cost.ToString();
             Gamemaneger.score -= 3500;
+            FlameDPS = 22f;
             FifthUpgrade = true;
         }
     }
@@ -81,27 +86,22 @@ public class FlameThrowerUpg : MonoBehaviour
     {
         if (Gamemaneger.score >= 50 && FirstUpgrade == false && !Gamemaneger.Pause)
         {
-            FlameDPS = 14f;
             lvl = 1;
         }
         if (Gamemaneger.score >= 85 && FirstUpgrade == true && !Gamemaneger.Pause)
         {
-            FlameDPS = 16f;
             lvl = 2;
         }
         if (Gamemaneger.score >= 150 && SecondeUpgrade == true && !Gamemaneger.Pause)
         {
-            FlameDPS = 18f;
             lvl = 3;
         }
         if (Gamemaneger.score >= 285 && ThirdUpgrade == true && !Gamemaneger.Pause)
         {
-            FlameDPS = 20f;
             lvl = 4;
         }
         if (Gamemaneger.score >= 485 && ForthUpgrade == true && !Gamemaneger.Pause)
         {
-            FlameDPS = 22f;
             lvl = 5;
         }
     }

@@ -13,7 +13,8 @@ public class MineBehaviourScript : MonoBehaviour {
 	}
 
 	void OnTriggerEnter2D(Collider2D col){
-		if (col.tag == "Skeleton") {
+		if (col.tag == "Skeleton" && enabled) {
+			enabled = false;
 			// Destroy takes effect at the end of the frame, so the position is still valid for the
 			// Instantiate below.
 			Destroy (gameObject);

@@ -5,11 +5,12 @@ public class Poisen_Mine : MonoBehaviour
     public GameObject PoisenMineRadius;
     void OnTriggerEnter2D(Collider2D col)
     {
-        if(col.tag == "Skeleton")
+        if(col.tag == "Skeleton" && enabled)
         {
+            enabled = false;
             Instantiate(PoisenMineRadius, gameObject.transform.position, Quaternion.identity);
-            // The short delay leaves the mine active, so another Skeleton entering within 0.1 s
-            // spawns another radius.
+            // The short delay leaves the mine in place, but disabled, so another Skeleton
+            // entering within 0.1 s spawns no other radius.
             Destroy(this.gameObject, 0.1f);
         }
     }

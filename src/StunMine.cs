@@ -10,8 +10,10 @@ public class StunMine : MonoBehaviour
      
     void OnTriggerEnter2D(Collider2D col)
     {
-        if (col.tag == "Skeleton")
+        if (col.tag == "Skeleton" && enabled)
         {
+            // Only the first contact counts, even with several skeletons in the 0.1 s below.
+            enabled = false;
             // Destruction is delayed 0.1 s, so the spawn below still runs on this frame.
             Destroy(gameObject, 0.1f);
             Instantiate(StunMineRadius, gameObject.transform.position, Quaternion.identity);

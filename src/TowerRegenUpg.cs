@@ -2,8 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 
 /// <summary>
-/// Unlike the other shops, the stat changes in the button handler, while Update only charges and
-/// relabels.
+/// The button picks the level, while Update charges, relabels and raises RegenAmount.
 /// </summary>
 public class TowerRegenUpg : MonoBehaviour
 {
@@ -14,7 +13,8 @@ public class TowerRegenUpg : MonoBehaviour
     public bool FifthUpgrade;
 
     /// <summary>
-    /// Static, so all instances share one level. While it is 0, nothing here sets RegenAmount.
+    /// Static, so all instances share one level. Start sets it back to 0 with each scene load.
+    /// While it is 0, Update keeps RegenAmount at the base heal of 16.
     /// </summary>
     public static int lvl = 0;
     public static float RegenAmount;
@@ -25,15 +25,16 @@ public class TowerRegenUpg : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        lvl = 0;
     }
 
     // Update is called once per frame
     void Update()
     {
-        // Only the label is refreshed at lvl 0, every frame.
+        // The base amount and the label are refreshed at lvl 0, every frame.
         if (lvl == 0)
         {
+            RegenAmount = 16f;
             string minCost = "Cost 550$";
             Cost.text = minCost.ToString();
         }
@@ -47,6 +48,7 @@ public class TowerRegenUpg : MonoBehaviour
             Cost.text = minCost.ToString();
 
             Gamemaneger.score -= 550;
+            RegenAmount = 19f;
 
 
             FirstUpgrade = true;
@@ -58,6 +60,7 @@ public class TowerRegenUpg : MonoBehaviour
             Cost.text = minCost.ToString();
 
             Gamemaneger.score -= 1100;
+            RegenAmount = 24f;
 
 
             SecondeUpgrade = true;
@@ -69,6 +72,7 @@ public class TowerRegenUpg : MonoBehaviour
             Cost.text = minCost.ToString();
 
             Gamemaneger.score -= 1650;
+            RegenAmount = 29f;
 
 
             ThirdUpgrade = true;
@@ -80,6 +84,7 @@ public class TowerRegenUpg : MonoBehaviour
             Cost.text = minCost.ToString();
 
             Gamemaneger.score -= 2200;
+            RegenAmount = 34f;
 
 
             ForthUpgrade = true;
@@ -91,6 +96,7 @@ public class TowerRegenUpg : MonoBehaviour
             Cost.text = minCost.ToString();
 
             Gamemaneger.score -= 2750;
+            RegenAmount = 38f;
 
 
             FifthUpgrade = true;
@@ -98,42 +104,37 @@ public class TowerRegenUpg : MonoBehaviour
     }
 
     /// <summary>
-    /// RegenAmount of 19, 24, 29, 34 or 38 takes effect at the click, before Update charges. A
-    /// level chosen but never paid keeps the new amount.
+    /// Picks level 1 to 5; its RegenAmount of 19, 24, 29, 34 or 38 takes effect only once Update
+    /// charges for it.
     /// </summary>
     public void UpgradeTowerRegenAmountlvl()
     {
         if (Gamemaneger.score >= 50 && FirstUpgrade == false && Gamemaneger.Pause == false)
         {
-            RegenAmount = 19f;
             lvl = 1;
             Debug.Log(lvl);
 
         }
         if (Gamemaneger.score >= 85 && FirstUpgrade == true && Gamemaneger.Pause == false)
         {
-            RegenAmount = 24f;
             lvl = 2;
             Debug.Log(lvl);
 
         }
         if (Gamemaneger.score >= 150 && SecondeUpgrade == true && Gamemaneger.Pause == false)
         {
-            RegenAmount = 29f;
             lvl = 3;
             Debug.Log(lvl);
 
         }
         if (Gamemaneger.score >= 285 && ThirdUpgrade == true && Gamemaneger.Pause == false)
         {
-            RegenAmount = 34f;
             lvl = 4;
             Debug.Log(lvl);
 
         }
         if (Gamemaneger.score >= 485 && ForthUpgrade == true && Gamemaneger.Pause == false)
         {
-            RegenAmount = 38f;
             lvl = 5;
             Debug.Log(lvl);
 

@@ -12,8 +12,6 @@ static class Play
     public static void Load()
     {
         HoverOverScrollbar.IsDragging = false;
-        TowerRegenUpg.lvl = 0;
-        FlameThrowerUpg.lvl = 0;
         Time.timeScale = 1;
         GameScene.Register();
         Host.Load("Game");

@@ -122,8 +122,9 @@ public class ShopTests
         Host.Run(14);
         Assert.False(TowerHealth.IsRegenarating);
 
-        // After an upgrade the heal starts from the upgrade's amount.
+        // After a paid upgrade the heal starts from the upgrade's amount.
         Play.Find<TowerRegenUpg>().UpgradeTowerRegenAmountlvl();
+        Gamemaneger.score = 550;
         Host.Run(CoolDownReduction.TowerRegenCD);
         Gamemaneger.score = 700;
         tower.currentHealth = 100;
@@ -172,6 +173,7 @@ public class ShopTests
         Component script = shop.GetComponent(typeof(Gamemaneger).Assembly.GetType(shopName));
         Text cost = Play.Named(shopName + "Cost").GetComponent<Text>();
         void Press() => script.GetType().GetMethod(button).Invoke(script, null);
+        float Value() => (float)script.GetType().GetField(value).GetValue(null);
 
         Gamemaneger manager = Play.Find<Gamemaneger>();
         manager.PauseGame();
@@ -183,14 +185,22 @@ public class ShopTests
         // The button only picks the level: the charge waits until the score covers the price.
         manager.PauseGame();
         Gamemaneger.score = price - 1;
+        float level0 = Value();
         Press();
         Host.Frame();
         Assert.Equal(price - 1, Gamemaneger.score);
+        Assert.Equal(level0, Value());
 
         Gamemaneger.score = 2 * price + 100;
         Host.Run(0.1f);
         Assert.Equal(price + 100, Gamemaneger.score);
         Assert.Equal(next, cost.text);
-        Assert.Equal(level1, (float)script.GetType().GetField(value).GetValue(null), 3);
+        Assert.Equal(level1, Value(), 3);
+
+        // A restart, with the score back at 200, starts the shop again at level 0.
+        manager.RestartGame();
+        Host.Run(0.1f);
+        Assert.Equal(level0, Value());
+        Assert.Equal("Cost " + price + "$", Play.Named(shopName + "Cost").GetComponent<Text>().text);
     }
 }
