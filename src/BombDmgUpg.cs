@@ -24,9 +24,7 @@ public class BombDmgUpg : MonoBehaviour
         if (lvl == 0)
         {
             BombDmg = 60;
-            string Costname = "Cost 550$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 550$";
 
         }
             // A step buys only once lvl is set by the button and the score covers the price; the
@@ -34,9 +32,7 @@ public class BombDmgUpg : MonoBehaviour
             if (Gamemaneger.score >= 550 && lvl == 1 && FirstUpgrade == false)
         {
             BombDmg = 70;
-            string Costname = "Cost 1100$";
-            
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 1100$";
             Gamemaneger.score -= 550;
            
             FirstUpgrade = true;
@@ -47,36 +43,28 @@ public class BombDmgUpg : MonoBehaviour
         if (Gamemaneger.score >= 1100 && lvl == 2 && SecondeUpgrade == false)
         {
             BombDmg = 80;
-            string Costname = "Cost 1650$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 1650$";
             Gamemaneger.score -= 1100;
             SecondeUpgrade = true;
         }
         if (Gamemaneger.score >= 1650 && lvl == 3 && ThirdUpgrade == false)
         {
             BombDmg = 90;
-            string Costname = "Cost 2300$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 2300$";
             Gamemaneger.score -= 1650;
             ThirdUpgrade = true;
         }
         if (Gamemaneger.score >= 2300 && lvl == 4 && ForthUpgrade == false)
         {
             BombDmg = 100;
-            string Costname = "Cost 2850$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 2850$";
             Gamemaneger.score -= 2300;
             ForthUpgrade = true;
         }
         if (Gamemaneger.score >= 2850 && lvl == 5 && FifthUpgrade == false)
         {
             BombDmg = 120;
-            string Costname = "MaxLevelReached !";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "MaxLevelReached !";
             Gamemaneger.score -= 2850;
             FifthUpgrade = true;
         }

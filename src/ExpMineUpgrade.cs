@@ -27,9 +27,7 @@ public class ExpMineUpgrade : MonoBehaviour
         if(lvl == 0)
         {
             instancedmg = 60;
-            string Costname = "Cost 500$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 500$";
         }
         // Buying costs 500 now and the label shows 1000 next, so level 1 damage 80 replaces the
         // base 60.
@@ -39,35 +37,27 @@ public class ExpMineUpgrade : MonoBehaviour
             
             Gamemaneger.score -= 500;
             FirstUpgrade = true;
-            string Costname = "Cost 1000$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 1000$";
         }
         if (Gamemaneger.score >= 1000 && lvl == 2 && SecondeUpgrade == false)
         {
             instancedmg = 90;
             Gamemaneger.score -= 1000;
-            string Costname = "Cost 1500$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 1500$";
             this.SecondeUpgrade = true;
         }
         if (Gamemaneger.score >= 1500 && lvl == 3 && ThirdUpgrade == false)
         {
             instancedmg = 100;
             Gamemaneger.score -= 1500;
-            string Costname = "Cost 2000$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 2000$";
             ThirdUpgrade = true;
         }
         if (Gamemaneger.score >= 2000 && lvl == 4 && ForthUpgrade == false)
         {
             instancedmg = 110;
             Gamemaneger.score -= 2000;
-            string Costname = "Cost 2500$";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "Cost 2500$";
             ForthUpgrade = true;
         }
         // The last step sets damage to 120 and replaces the price with the max-level text; no
@@ -76,9 +66,7 @@ public class ExpMineUpgrade : MonoBehaviour
         {
             instancedmg = 120;
             Gamemaneger.score -= 2500;
-            string Costname = "MaxLevelReached !";
-
-            Cost.text = Costname.ToString();
+            Cost.text = "MaxLevelReached !";
             FifthUpgrade = true;
         }
     }

@@ -32,47 +32,41 @@ public class FlameThrowerUpg : MonoBehaviour
     {
         if (lvl == 0)
         {
-            string cost = "Cost 700$";
-            Cost.text = cost.ToString();
+            Cost.text = "Cost 700$";
         }
         // Each flag lets a level be charged once; without enough gold, the charge waits for a
         // later frame.
         if (Gamemaneger.score >= 700 && lvl == 1 && FirstUpgrade == false)
         {
-            string cost = "Cost 1400$";
-            Cost.text = cost.ToString();
+            Cost.text = "Cost 1400$";
             Gamemaneger.score -= 700;
             FlameDPS = 14f;
             FirstUpgrade = true; 
         }
         if (Gamemaneger.score >= 1400 && lvl == 2 && SecondeUpgrade == false )
         {
-            string cost = "Cost 2100$";
-            Cost.text = cost.ToString();
+            Cost.text = "Cost 2100$";
             Gamemaneger.score -= 1400;
             FlameDPS = 16f;
             SecondeUpgrade = true; 
         }
         if (Gamemaneger.score >= 2100 && lvl == 3 && ThirdUpgrade == false )
         {
-            string cost = "Cost 2800$";
-            Cost.text = cost.ToString();
+            Cost.text = "Cost 2800$";
             Gamemaneger.score -= 2100;
             FlameDPS = 18f;
             ThirdUpgrade = true;
         }
         if (Gamemaneger.score >= 2800 && lvl == 4 && ForthUpgrade == false)
         {
-            string cost = "Cost 3500$";
-            Cost.text = cost.ToString();
+            Cost.text = "Cost 3500$";
             Gamemaneger.score -= 2800;
             FlameDPS = 20f;
             ForthUpgrade = true;
         }
         if (Gamemaneger.score >= 3500 && lvl == 5 && FifthUpgrade == false)
         {
-            string cost = "MaxLevelReached !";
-            Cost.text = cost.ToString();
+            Cost.text = "MaxLevelReached !";
             Gamemaneger.score -= 3500;
             FlameDPS = 22f;
             FifthUpgrade = true;

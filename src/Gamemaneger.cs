@@ -53,8 +53,7 @@ public class Gamemaneger : MonoBehaviour {
 		score = 200;
         Pause = true;
 		Mute = false;
-        string CT = "PAUSE GAME";
-		Pause_Resume.text = CT.ToString ();
+        Pause_Resume.text = "PAUSE GAME";
 		Vol_Bar1.fillAmount = 1;
 		Vol_Bar2.fillAmount = 1;
 		Vol_Bar3.fillAmount = 1;
@@ -86,10 +85,8 @@ public class Gamemaneger : MonoBehaviour {
 
                 PlayerPrefs.SetInt("WaveHighscore", WaveSpawner.WaveCount);
             }
-            string T = "HightScore: " + wave_highscore;
-            HighScore.text = T.ToString();
-            string C = "You Have Reached Wave " + WaveSpawner.WaveCount + " !";
-            CurrentScore.text = C.ToString();
+            HighScore.text = "HightScore: " + wave_highscore;
+            CurrentScore.text = "You Have Reached Wave " + WaveSpawner.WaveCount + " !";
             DuringGame.enabled = false;
             GameOver.enabled = true;
             Camera.main.transform.position = new Vector3(-23.5f, 0, -10);
@@ -492,14 +489,12 @@ public class Gamemaneger : MonoBehaviour {
         // The label names what the button will do next, the opposite of the new Pause state.
         if(!Pause)
         {
-            string CT = "RESUME GAME";
-            Pause_Resume.text = CT.ToString();
+            Pause_Resume.text = "RESUME GAME";
             Pause = true;
         }
         else if(Pause)
         {
-            string CT = "PAUSE GAME";
-            Pause_Resume.text = CT.ToString();
+            Pause_Resume.text = "PAUSE GAME";
             Pause = false;
         }
     }

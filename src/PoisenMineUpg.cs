@@ -36,8 +36,7 @@ public class PoisenMineUpg : MonoBehaviour
         if (lvl == 0)
         {
             DPS = 7;
-            string minCost = "Cost 400$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 400$";
         }
 
         // Only one tier can match per frame, since lvl holds one value. The flag stops a second
@@ -46,8 +45,7 @@ public class PoisenMineUpg : MonoBehaviour
         {
             DPS = 11;
 
-            string minCost = "Cost 800$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 800$";
 
             Gamemaneger.score -= 400;
 
@@ -58,8 +56,7 @@ public class PoisenMineUpg : MonoBehaviour
         {
             DPS = 13;
 
-            string minCost = "Cost 1200$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1200$";
 
             Gamemaneger.score -= 800;
 
@@ -70,8 +67,7 @@ public class PoisenMineUpg : MonoBehaviour
         {
             DPS = 15;
 
-            string minCost = "Cost 1600$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1600$";
 
             Gamemaneger.score -= 1200;
 
@@ -82,8 +78,7 @@ public class PoisenMineUpg : MonoBehaviour
         {
             DPS = 17;
 
-            string minCost = "Cost 2000$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2000$";
 
             Gamemaneger.score -= 1600;
 
@@ -94,8 +89,7 @@ public class PoisenMineUpg : MonoBehaviour
         {
             DPS = 19;
 
-            string minCost = "MaxLevelReached !";
-            Cost.text = minCost.ToString();
+            Cost.text = "MaxLevelReached !";
 
             Gamemaneger.score -= 2000;
 

@@ -34,8 +34,7 @@ public class RPMineUpg : MonoBehaviour
         if (lvl == 0)
         {
             RPStunDuration = 2f;
-            string minCost = "Cost 500$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 500$";
         }
 
         // Pays only while the flag is unset, so this tier charges once. The label then advertises
@@ -44,8 +43,7 @@ public class RPMineUpg : MonoBehaviour
         {
             RPStunDuration = 3f;
 
-            string minCost = "Cost 1000$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1000$";
 
             Gamemaneger.score -= 500;
 
@@ -56,8 +54,7 @@ public class RPMineUpg : MonoBehaviour
         {
             RPStunDuration = 4f;
 
-            string minCost = "Cost 1500$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1500$";
 
             Gamemaneger.score -= 1000;
 
@@ -68,8 +65,7 @@ public class RPMineUpg : MonoBehaviour
         {
             RPStunDuration = 5f;
 
-            string minCost = "Cost 2000$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2000$";
 
             Gamemaneger.score -= 1500;
 
@@ -80,8 +76,7 @@ public class RPMineUpg : MonoBehaviour
         {
             RPStunDuration = 6f;
 
-            string minCost = "Cost 2500$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2500$";
 
             Gamemaneger.score -= 2000;
 
@@ -92,8 +87,7 @@ public class RPMineUpg : MonoBehaviour
         {
             RPStunDuration = 7f;
 
-            string minCost = "MaxLevelReached !";
-            Cost.text = minCost.ToString();
+            Cost.text = "MaxLevelReached !";
 
             Gamemaneger.score -= 2500;
 

@@ -33,8 +33,7 @@ public class RelodingDelayUpg : MonoBehaviour
         if (lvl == 0)
         {
             RealoadDelay = 5f;
-            string minCost = "Cost 800$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 800$";
         }
 
         // Each flag lets its tier charge once. The label then shows the next tier's price.
@@ -42,8 +41,7 @@ public class RelodingDelayUpg : MonoBehaviour
         {
             RealoadDelay = 4f;
 
-            string minCost = "Cost 1600$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1600$";
 
             Gamemaneger.score -= 800;
 
@@ -54,8 +52,7 @@ public class RelodingDelayUpg : MonoBehaviour
         {
             RealoadDelay = 3f;
 
-            string minCost = "Cost 2400$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2400$";
 
             Gamemaneger.score -= 1600;
 
@@ -66,8 +63,7 @@ public class RelodingDelayUpg : MonoBehaviour
         {
             RealoadDelay = 2f;
 
-            string minCost = "Cost 3200$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 3200$";
 
             Gamemaneger.score -= 2400;
 
@@ -78,8 +74,7 @@ public class RelodingDelayUpg : MonoBehaviour
         {
             RealoadDelay = 1.5f;
 
-            string minCost = "Cost 4000$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 4000$";
 
             Gamemaneger.score -= 3200;
 
@@ -90,8 +85,7 @@ public class RelodingDelayUpg : MonoBehaviour
         {
             RealoadDelay = 1f;
 
-            string minCost = "MaxLevelReached !";
-            Cost.text = minCost.ToString();
+            Cost.text = "MaxLevelReached !";
 
             Gamemaneger.score -= 4000;
 

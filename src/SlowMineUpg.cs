@@ -34,8 +34,7 @@ public class SlowMineUpg : MonoBehaviour
         {
             MinVelocity = -1.2f;
             MaxVelocity = -1.3f;
-            string minCost = "Cost 530$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 530$";
         }
 
         // The flag keeps this tier from charging twice. The check against 530 keeps this deduction
@@ -45,8 +44,7 @@ public class SlowMineUpg : MonoBehaviour
             MinVelocity = -1.0f;
             MaxVelocity = -1.2f;
 
-            string minCost = "Cost 1060$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1060$";
 
             Gamemaneger.score -= 530;
 
@@ -58,8 +56,7 @@ public class SlowMineUpg : MonoBehaviour
             MinVelocity = -0.8f;
             MaxVelocity = -1.0f;
 
-            string minCost = "Cost 1590$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1590$";
 
             Gamemaneger.score -= 1060;
 
@@ -71,8 +68,7 @@ public class SlowMineUpg : MonoBehaviour
             MinVelocity = -0.6f;
             MaxVelocity = -0.8f;
 
-            string minCost = "Cost 2120$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2120$";
 
             Gamemaneger.score -= 1590;
 
@@ -84,8 +80,7 @@ public class SlowMineUpg : MonoBehaviour
             MinVelocity = -0.4f;
             MaxVelocity = -0.6f;
 
-            string minCost = "Cost 2650$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2650$";
 
             Gamemaneger.score -= 2120;
 
@@ -97,8 +92,7 @@ public class SlowMineUpg : MonoBehaviour
             MinVelocity = -0.2f;
             MaxVelocity = -0.4f;
 
-            string minCost = "MaxLevelReached !";
-            Cost.text = minCost.ToString();
+            Cost.text = "MaxLevelReached !";
 
             Gamemaneger.score -= 2650;
 

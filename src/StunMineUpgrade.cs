@@ -31,8 +31,7 @@ public class StunMineUpgrade : MonoBehaviour
         if (lvl == 0)
         {
             StunDuration = 2f;
-            string minCost = "Cost 450$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 450$";
         }
 
         // One charge per flag. The next tier's price replaces the label after payment.
@@ -40,8 +39,7 @@ public class StunMineUpgrade : MonoBehaviour
         {
             StunDuration = 3f;
 
-            string minCost = "Cost 900$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 900$";
 
             Gamemaneger.score -= 450;
 
@@ -52,8 +50,7 @@ public class StunMineUpgrade : MonoBehaviour
         {
             StunDuration = 5f;
 
-            string minCost = "Cost 1350$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1350$";
 
             Gamemaneger.score -= 900;
 
@@ -64,8 +61,7 @@ public class StunMineUpgrade : MonoBehaviour
         {
             StunDuration = 7f;
 
-            string minCost = "Cost 1800$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1800$";
 
             Gamemaneger.score -= 1350;
 
@@ -76,8 +72,7 @@ public class StunMineUpgrade : MonoBehaviour
         {
             StunDuration = 8f;
 
-            string minCost = "Cost 2250$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2250$";
 
             Gamemaneger.score -= 1800;
 
@@ -88,8 +83,7 @@ public class StunMineUpgrade : MonoBehaviour
         {
             StunDuration = 10f;
 
-            string minCost = "MaxLevelReached !";
-            Cost.text = minCost.ToString();
+            Cost.text = "MaxLevelReached !";
 
             Gamemaneger.score -= 2250;
 

@@ -35,8 +35,7 @@ public class TowerRegenUpg : MonoBehaviour
         if (lvl == 0)
         {
             RegenAmount = 16f;
-            string minCost = "Cost 550$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 550$";
         }
 
         // The flag limits this tier to one charge. Score must cover the full 550 before the
@@ -44,8 +43,7 @@ public class TowerRegenUpg : MonoBehaviour
         if (Gamemaneger.score >= 550 && lvl == 1 && FirstUpgrade == false)
         {
 
-            string minCost = "Cost 1100$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1100$";
 
             Gamemaneger.score -= 550;
             RegenAmount = 19f;
@@ -56,8 +54,7 @@ public class TowerRegenUpg : MonoBehaviour
         if (Gamemaneger.score >= 1100 && lvl == 2 && SecondeUpgrade == false)
         {
 
-            string minCost = "Cost 1650$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 1650$";
 
             Gamemaneger.score -= 1100;
             RegenAmount = 24f;
@@ -68,8 +65,7 @@ public class TowerRegenUpg : MonoBehaviour
         if (Gamemaneger.score >= 1650 && lvl == 3 && ThirdUpgrade == false)
         {
 
-            string minCost = "Cost 2200$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2200$";
 
             Gamemaneger.score -= 1650;
             RegenAmount = 29f;
@@ -80,8 +76,7 @@ public class TowerRegenUpg : MonoBehaviour
         if (Gamemaneger.score >= 2200 && lvl == 4 && ForthUpgrade == false)
         {
 
-            string minCost = "Cost 2750$";
-            Cost.text = minCost.ToString();
+            Cost.text = "Cost 2750$";
 
             Gamemaneger.score -= 2200;
             RegenAmount = 34f;
@@ -92,8 +87,7 @@ public class TowerRegenUpg : MonoBehaviour
         if (Gamemaneger.score >= 2750 && lvl == 5 && FifthUpgrade == false)
         {
 
-            string minCost = "MaxLevelReached !";
-            Cost.text = minCost.ToString();
+            Cost.text = "MaxLevelReached !";
 
             Gamemaneger.score -= 2750;
             RegenAmount = 38f;
