@@ -2,7 +2,7 @@ using UnityEngine;
 
 public class parallexview : MonoBehaviour
 {
-    private Vector3 previousCameraTransform;
+    private Vector3 previousCameraPosition;
     //position of the laset frame
 
     public float ParallaxFactor;
@@ -18,7 +18,7 @@ public class parallexview : MonoBehaviour
         // Camera.main is read once here. A later change of main camera is not followed.
         camera = Camera.main;
 
-        previousCameraTransform = camera.transform.position;
+        previousCameraPosition = camera.transform.position;
     }
 
     // Update is called once per frame
@@ -26,18 +26,18 @@ public class parallexview : MonoBehaviour
     {
         // Only this frame's camera shift counts. With ParallaxFactor 3, a 0.9 shift moves the
         // background 0.3, so it lags by 0.6. ParallaxFactor must be nonzero.
-        Vector3 WorldBackGround = camera.transform.position - previousCameraTransform;
+        Vector3 cameraShift = camera.transform.position - previousCameraPosition;
         // Dropping y and z leaves vertical camera moves with no effect on the background.
-        WorldBackGround.y = 0f;
-        WorldBackGround.z = 0f;
+        cameraShift.y = 0f;
+        cameraShift.z = 0f;
 
         //we need to move the game object so that the backgorund is realitve to what’s going off the screen makes it
         //look more smoth instead of just sipping enviorment ie to the left when we move to the left
         //it happens gradually
-        transform.position += WorldBackGround / ParallaxFactor;
+        transform.position += cameraShift / ParallaxFactor;
 
 
-        previousCameraTransform = camera.transform.position;
+        previousCameraPosition = camera.transform.position;
 
         //once the camera has moved updtae the postion and makes the loop start over so
         //the postion changes acodringly
