@@ -85,10 +85,10 @@ public class ScrollShopButtons : MonoBehaviour {
             FlameThrowerTimer();
         }
 
-        // Health above BaseHealth is reset to a fixed value for the current Healthlvl: 300, 400,
-        // 500, 700, 1000 and 1500 for levels 0 to 5. Any other level is not capped.
+        // Health above BaseHealth is reset to the cap for the current Healthlvl: BaseHealth (300),
+        // 400, 500, 700, 1000 and 1500 for levels 0 to 5. Any other level is not capped.
         if (TowerHealthUpg.BaseHealth < TH.currentHealth && TowerHealthUpg.Healthlvl == 0) {
-            TH.currentHealth = 300;
+            TH.currentHealth = TowerHealthUpg.BaseHealth;
         }
 
         if (TowerHealthUpg.BaseHealth < TH.currentHealth && TowerHealthUpg.Healthlvl == 1) {

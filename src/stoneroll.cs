@@ -81,7 +81,7 @@ public class stoneroll : MonoBehaviour {
                 Rigidbody2D body = stone.GetComponent<Rigidbody2D>();
                 // Launched down and to the right, and removed after 5 s if not destroyed sooner.
                 body.velocity = new Vector3(50, -100, 0);
-                Destroy(stone.gameObject, 5);
+                Destroy(stone, 5);
                 MeteorCD = CoolDownReduction.MeteorCD;
                 
             }
